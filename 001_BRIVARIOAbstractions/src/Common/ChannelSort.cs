@@ -1,0 +1,20 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System;
+
+namespace BRIVARIO.Abstractions.Common
+{
+    // Specifies the source data column which will be used to sort the results.
+    [System.Text.Json.Serialization.JsonConverter(typeof(StringEnumConverter))]
+    public enum ChannelSort
+    {
+        Id = 0,
+        Name,
+        SecondName,
+        ActivateDate,
+        CreateDate,
+        ModifiedDate,
+        Random,
+        Number,
+    }
+}
