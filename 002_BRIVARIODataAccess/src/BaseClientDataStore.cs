@@ -1,5 +1,4 @@
 using Microsoft.EntityFrameworkCore;
-using Brinedex.BRIVARIO.Business.DataStore.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,10 +35,10 @@ namespace BRIVARIO.DataAccess
         {
             // SingleOrDefault throws if more than one row matches, so a duplicate MovieId already
             // in the table makes saving fail rather than pick one.
-            var movie = mDbContext.MoviePostions.SingleOrDefault(r => r.MovieId == moviePosition.MovieId);
+            var movie = mDbContext.MoviePositions.SingleOrDefault(r => r.MovieId == moviePosition.MovieId);
             if(movie != null)
-                mDbContext.MoviePostions.Remove(movie);
-            mDbContext.MoviePostions.Add(moviePosition);
+                mDbContext.MoviePositions.Remove(movie);
+            mDbContext.MoviePositions.Add(moviePosition);
            
             await mDbContext.SaveChangesAsync();
         }
@@ -49,7 +48,7 @@ namespace BRIVARIO.DataAccess
         /// </summary>
         public MoviePosition GetMoviePostionAsyncById(int Id)
         {
-            return mDbContext.MoviePostions.SingleOrDefault(r => r.MovieId == Id);
+            return mDbContext.MoviePositions.SingleOrDefault(r => r.MovieId == Id);
         }
         #endregion
 
@@ -62,10 +61,10 @@ namespace BRIVARIO.DataAccess
         /// </summary>
         public async Task SaveSeriesPostionAsync(SeriesPosition moviePosition)
         {
-            var movie = mDbContext.SeriesPostions.SingleOrDefault(r => r.EpisodeId == moviePosition.EpisodeId);
+            var movie = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == moviePosition.EpisodeId);
             if (movie != null)
-                mDbContext.SeriesPostions.Remove(movie);
-            mDbContext.SeriesPostions.Add(moviePosition);
+                mDbContext.SeriesPositions.Remove(movie);
+            mDbContext.SeriesPositions.Add(moviePosition);
 
             await mDbContext.SaveChangesAsync();
         }
@@ -74,20 +73,20 @@ namespace BRIVARIO.DataAccess
         {
             // Returns every stored episode position of the series; an unknown series yields an
             // empty list, not null.
-            return await mDbContext.SeriesPostions.Where(r => r.SeriesId == Id).ToListAsync();
+            return await mDbContext.SeriesPositions.Where(r => r.SeriesId == Id).ToListAsync();
         }
 
         public SeriesPosition GetSeriesPostionAsyncById(int Id)
         {
-            return mDbContext.SeriesPostions.SingleOrDefault(r => r.EpisodeId == Id);
+            return mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == Id);
         }
 
         public async Task RemoveEpisodesSeriesAsync(int Id)
         {
             // A missing episode is not an error; SaveChangesAsync then commits nothing.
-            var movie = mDbContext.SeriesPostions.SingleOrDefault(r => r.EpisodeId == Id);
+            var movie = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == Id);
             if (movie != null)
-                mDbContext.SeriesPostions.Remove(movie);
+                mDbContext.SeriesPositions.Remove(movie);
 
             await mDbContext.SaveChangesAsync();
         }
@@ -97,9 +96,9 @@ namespace BRIVARIO.DataAccess
         #region Remove Position
         public async Task RemoveMoviePostionAsyncById(int Id)
         {
-            var movie = mDbContext.MoviePostions.SingleOrDefault(r => r.MovieId == Id);
+            var movie = mDbContext.MoviePositions.SingleOrDefault(r => r.MovieId == Id);
             if (movie != null)
-                mDbContext.MoviePostions.Remove(movie);
+                mDbContext.MoviePositions.Remove(movie);
 
             await mDbContext.SaveChangesAsync();
         }

@@ -9,7 +9,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
         public EpisodeResponseDto()
         {
             // Every instance starts as an Episode media type.
-            this.Type = MediaType.Episode;
+            this.MediaType = MediaType.Episode;
         }
 
         public int Index {get;set;}

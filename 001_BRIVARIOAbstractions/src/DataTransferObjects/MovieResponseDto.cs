@@ -55,7 +55,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects {
         /// deserializer.
         /// </summary>
         public MovieResponseDto() {
-            Type = MediaType.Movie;
+            MediaType = MediaType.Movie;
         }
 
         public int Index {
@@ -150,7 +150,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects {
         /// </summary>
         public string Director {
             get {
-                var director = Persons.FirstOrDefault(x => x.Type == PersonType.Director);
+                var director = Persons.FirstOrDefault(x => x.PersonType == PersonType.Director);
                 return director == null ? null : director.Name;
             }
         }
@@ -159,13 +159,13 @@ namespace BRIVARIO.Abstractions.DataTransferObjects {
         /// Categories must be non-null. An empty sequence gives an empty string. Names are joined
         /// with a bare comma and no space.
         /// </summary>
-        public string Genres => string.Join(',', Categories.Select(x => x.Name));
+        public string Genres => string.Join(',', Categories.Select(x => x.TitleEn));
 
         /// <summary>
         /// Persons must be non-null. Actors keep their list order, and an empty result gives an
         /// empty string.
         /// </summary>
-        public string Actors => string.Join(',', Persons.Where(x => x.Type == PersonType.Actor).Select(x => x.Name));
+        public string Actors => string.Join(',', Persons.Where(x => x.PersonType == PersonType.Actor).Select(x => x.Name));
 
         public double IMDBScore {
             set => iMDBScore = value;

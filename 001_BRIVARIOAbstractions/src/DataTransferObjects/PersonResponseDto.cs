@@ -7,12 +7,12 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
     public class PersonResponseDto : BaseMediaDto
     {
         /// <summary>
-        /// Type is set to Person on construction, so instances built without an explicit Type
+        /// MediaType is set to Person on construction, so instances built without an explicit MediaType
         /// report as people.
         /// </summary>
         public PersonResponseDto()
         {
-            this.Type = MediaType.Person;
+            this.MediaType = MediaType.Person;
         }
         
         public string Name { get; set; }

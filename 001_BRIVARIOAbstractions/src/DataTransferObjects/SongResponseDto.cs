@@ -15,7 +15,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
         {
             // Fixes the media kind at construction so a deserialized song reports Song even when
             // the payload omits the type.
-            Type = MediaType.Song;
+            MediaType = MediaType.Song;
         }
 
         public int Index { get; set; }

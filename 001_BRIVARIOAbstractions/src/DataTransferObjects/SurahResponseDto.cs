@@ -10,7 +10,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
             // first position.
             Index = 1;
             // Fixes the media kind to Surah for every instance built through this constructor.
-            Type = MediaType.Surah;
+            MediaType = MediaType.Surah;
         }
 
         public string Name { get; set; }

@@ -1,5 +1,18 @@
+using System.Collections.Generic;
+
 namespace BRIVARIO.Abstractions.DataTransferObjects
 {
+    public class WeatherResponseDto
+    {
+        public Coord Coord { get; set; }
+
+        public List<Weather> Weather { get; set; }
+
+        public Main Main { get; set; }
+
+        public Wind Wind { get; set; }
+    }
+
     public class Coord
     {
         public double Lon { get; set; }

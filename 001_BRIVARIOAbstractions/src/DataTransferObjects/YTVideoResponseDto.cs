@@ -52,8 +52,8 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
                 // Values under 1000 are shown as the raw whole number, so 999.9 becomes "999".
                 // Negative counts also land here.
                 if (WatchCount < 1000) return ((int)WatchCount).ToString();
-                else if (WatchCount >= 1000000000) return $"{(int)(WatchCount / 1000000000)} Млн. Просмотров";
-                else if (WatchCount >= 1000000) return $"{(int)(WatchCount / 1000000)} Тыс. Просмотров";
+                else if (WatchCount >= 1000000000) return $"{(int)(WatchCount / 1000000000)} Млрд. Просмотров";
+                else if (WatchCount >= 1000000) return $"{(int)(WatchCount / 1000000)} Млн. Просмотров";
                 else return $"{(int)(WatchCount / 1000)} Тыс. Просмотров";
             }
         }

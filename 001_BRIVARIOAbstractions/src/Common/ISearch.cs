@@ -1,0 +1,9 @@
+namespace BRIVARIO.Abstractions.Common
+{
+    /// <summary>
+    /// Marker for the search objects that a Query carries.
+    /// </summary>
+    public interface ISearch
+    {
+    }
+}

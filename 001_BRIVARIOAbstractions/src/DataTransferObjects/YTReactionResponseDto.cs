@@ -1,0 +1,7 @@
+namespace BRIVARIO.Abstractions.DataTransferObjects
+{
+    public class YTReactionResponseDto
+    {
+        public int? Reaction { get; set; }
+    }
+}
