@@ -11,7 +11,7 @@ namespace BRIVARIO.Abstractions.Apis
     /// <summary>
     /// This class implements IYoutubeApi explicitly, so every call goes through the interface. Each
     /// method forwards its arguments to a request func that the Refit request builder looks up by
-    /// key and parameter types.
+    /// method name and parameter types.
     /// </summary>
     [ApiClient]
     [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute()]
@@ -39,10 +39,10 @@ namespace BRIVARIO.Abstractions.Apis
             // An empty arguments array must pair with an empty type array. The builder's func
             // receives these positionally.
             var arguments = new object?[0];
-            // The lookup uses this string key together with the parameter-type array and null
+            // The lookup uses the method name together with the parameter-type array and null
             // generic arguments. The cast on the result must match the interface's declared return
             // type, or it throws InvalidCastException at call time.
-            return (Task<Response<YTHomePageResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/homepage", new System.Type[0], null).Invoke(Client, arguments);
+            return (Task<Response<YTHomePageResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetHomePageVideosAsync), new System.Type[0], null).Invoke(Client, arguments);
         }
         
         Task<Response<YTVideoResponseDto>> IYoutubeApi.GetVideoAsync(int Id)
@@ -50,7 +50,7 @@ namespace BRIVARIO.Abstractions.Apis
             // The argument order must follow the type array entry by entry. Here Id is boxed as an
             // int to match typeof(int).
             var arguments = new object?[]{Id};
-            return (Task<Response<YTVideoResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/video/{Id}", new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
+            return (Task<Response<YTVideoResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetVideoAsync), new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
         }
         
         Task<ResponseList<YTVideoResponseDto>> IYoutubeApi.GetVideosAsync(ApiQuery<YTSearch, YTVideoSort> query)
@@ -58,63 +58,61 @@ namespace BRIVARIO.Abstractions.Apis
             var arguments = new object?[]{query};
             // The query object is handed to the builder as one argument. How its search and sort
             // values reach the request is up to the builder.
-            return (Task<ResponseList<YTVideoResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/videos/", new System.Type[]{typeof(ApiQuery<YTSearch, YTVideoSort>)}, null).Invoke(Client, arguments);
+            return (Task<ResponseList<YTVideoResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetVideosAsync), new System.Type[]{typeof(ApiQuery<YTSearch, YTVideoSort>)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<bool>> IYoutubeApi.ToggleWatchLaterAsync(int Id)
         {
             var arguments = new object?[]{Id};
-            return (Task<Response<bool>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/video/toggle_watch_later/{Id}", new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
+            return (Task<Response<bool>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.ToggleWatchLaterAsync), new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<YTReactionResponseDto>> IYoutubeApi.ReactYoutubeVideoAsync(ReactYtVideoRequest request)
         {
             var arguments = new object?[]{request};
-            return (Task<Response<YTReactionResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/video/react/", new System.Type[]{typeof(ReactYtVideoRequest)}, null).Invoke(Client, arguments);
+            return (Task<Response<YTReactionResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.ReactYoutubeVideoAsync), new System.Type[]{typeof(ReactYtVideoRequest)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<YTPlaylisTResponseDto>> IYoutubeApi.GetPlaylistAsync(int Id)
         {
             var arguments = new object?[]{Id};
-            return (Task<Response<YTPlaylisTResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/playlist/{Id}", new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
+            return (Task<Response<YTPlaylisTResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetPlaylistAsync), new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
         }
         
         Task<ResponseList<YTPlaylisTResponseDto>> IYoutubeApi.GetPlaylistsAsync(ApiQuery<YTSearch, GeneralSort> query)
         {
             var arguments = new object?[]{query};
-            return (Task<ResponseList<YTPlaylisTResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/playlists/", new System.Type[]{typeof(ApiQuery<YTSearch, GeneralSort>)}, null).Invoke(Client, arguments);
+            return (Task<ResponseList<YTPlaylisTResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetPlaylistsAsync), new System.Type[]{typeof(ApiQuery<YTSearch, GeneralSort>)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<YTChannelResponseDto>> IYoutubeApi.GetChannelAsync(int Id)
         {
             var arguments = new object?[]{Id};
-            return (Task<Response<YTChannelResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/channel/{Id}", new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
+            return (Task<Response<YTChannelResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetChannelAsync), new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
         }
         
         Task<ResponseList<YTChannelResponseDto>> IYoutubeApi.GetChannelsAsync(ApiQuery<YTSearch, YTChannelSort> query)
         {
             var arguments = new object?[]{query};
-            return (Task<ResponseList<YTChannelResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/channels/", new System.Type[]{typeof(ApiQuery<YTSearch, YTChannelSort>)}, null).Invoke(Client, arguments);
+            return (Task<ResponseList<YTChannelResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetChannelsAsync), new System.Type[]{typeof(ApiQuery<YTSearch, YTChannelSort>)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<bool>> IYoutubeApi.ToggleSubscribeChannelAsync(int Id)
         {
             var arguments = new object?[]{Id};
-            return (Task<Response<bool>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/channel/toggle_subscribe/{Id}", new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
+            return (Task<Response<bool>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.ToggleSubscribeChannelAsync), new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
         }
         
         Task<ResponseList<YTHistoryResponseDto>> IYoutubeApi.GetHistoryAsync(ApiQuery<YTSearch, GeneralSort> query)
         {
             var arguments = new object?[]{query};
-            return (Task<ResponseList<YTHistoryResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/history", new System.Type[]{typeof(ApiQuery<YTSearch, GeneralSort>)}, null).Invoke(Client, arguments);
+            return (Task<ResponseList<YTHistoryResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.GetHistoryAsync), new System.Type[]{typeof(ApiQuery<YTSearch, GeneralSort>)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<YTHistoryResponseDto>> IYoutubeApi.AddVideoToHistoryAsync(YTHistoryRequest request)
         {
             var arguments = new object?[]{request};
-            // This key differs from the history listing and clearing keys only by its trailing
-            // slash. Normalising slashes would make the keys collide.
-            return (Task<Response<YTHistoryResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/history/", new System.Type[]{typeof(YTHistoryRequest)}, null).Invoke(Client, arguments);
+            return (Task<Response<YTHistoryResponseDto>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.AddVideoToHistoryAsync), new System.Type[]{typeof(YTHistoryRequest)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<string>> IYoutubeApi.DeleteHistoryAsync(int Id)
@@ -122,16 +120,13 @@ namespace BRIVARIO.Abstractions.Apis
             var arguments = new object?[]{Id};
             // DeleteHistoryAsync and ClearHistoryAsync both yield Response<string>. Only this one
             // carries an Id.
-            return (Task<Response<string>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/history/{Id}", new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
+            return (Task<Response<string>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.DeleteHistoryAsync), new System.Type[]{typeof(int)}, null).Invoke(Client, arguments);
         }
         
         Task<Response<string>> IYoutubeApi.ClearHistoryAsync()
         {
             var arguments = new object?[0];
-            // This key matches the one in GetHistoryAsync. Only the empty parameter-type array
-            // tells the two lookups apart, so keep the type arrays exact when changing either
-            // method.
-            return (Task<Response<string>>)this.requestBuilder.BuildRestResultFuncForMethod("youtube/history", new System.Type[0], null).Invoke(Client, arguments);
+            return (Task<Response<string>>)this.requestBuilder.BuildRestResultFuncForMethod(nameof(IYoutubeApi.ClearHistoryAsync), new System.Type[0], null).Invoke(Client, arguments);
         }
     }
 }

@@ -4,9 +4,9 @@ namespace BRIVARIO.Abstractions.Constants
     {
         /// <summary>
         /// The internal and external addresses below are all built from this one host, so changing
-        /// it moves all of them.
+        /// it moves all of them. The environment variable BRIVARIO_IPTV_ADDRESS, when set, names it.
         /// </summary>
-        public static string IPTVAddress => "http://203.0.113.10";
+        public static string IPTVAddress => System.Environment.GetEnvironmentVariable("BRIVARIO_IPTV_ADDRESS") is { Length: > 0 } address ? address : "http://203.0.113.10";
 
         public static string ApiInternalUrl => $"{IPTVAddress}:9192";
         public static string ApiExternalUrl => $"{IPTVAddress}:9192";
