@@ -313,11 +313,7 @@ app.MapGet("/api/History", (HttpContext c) =>
     var history = Me(c).Account["History"]!;
     return Reply.Page(Enum.GetNames<HistoryType>().Select((type, index) => (type, index, items: store.Watched(history, type).ToList()))
         .Where(g => g.items.Count > 0)
-        .Select(g => new JObject
-        {
-            ["Id"] = g.index + 1, ["Title"] = g.type, ["HistoryType"] = g.type, ["ItemsCount"] = g.items.Count.ToString(),
-            ["Posters"] = new JArray(g.items.Select(i => i["Poster"] ?? i["Logo"]).Where(p => p != null)), ["Items"] = new JArray(g.items),
-        }), c.Request);
+        .Select(g => Store.PlaylistShape(g.index + 1, g.type, "HistoryType", g.type, g.items)), c.Request);
 });
 app.MapPost("/api/History", async (HttpContext c) =>
 {
@@ -460,16 +456,16 @@ sealed class Store
     public JObject? Playlist(Session session, JObject request) =>
         ((JArray)session.Account["Playlists"]!).OfType<JObject>().FirstOrDefault(p => (int?)p["Id"] == (int?)request["PlaylistId"]);
 
-    /// <summary>The PlaylistResponseDto shape of a stored playlist, with its items resolved.</summary>
-    public JObject View(JObject playlist)
+    /// <summary>A stored playlist in the PlaylistResponseDto shape, with its items resolved.</summary>
+    public JObject View(JObject playlist) => PlaylistShape(playlist["Id"]!, playlist["Title"]!, "PlaylistType", playlist["PlaylistType"]!,
+        playlist["MediaIds"]!.Select(id => Find(Catalogue((string?)playlist["PlaylistType"])!, (int)id)).OfType<JObject>().ToList());
+
+    /// <summary>The PlaylistResponseDto shape, with its type under the given name so that a search can filter on it.</summary>
+    public static JObject PlaylistShape(JToken id, JToken title, string typeName, JToken type, List<JObject> items) => new JObject
     {
-        var items = playlist["MediaIds"]!.Select(id => Find(Catalogue((string?)playlist["PlaylistType"])!, (int)id)).OfType<JObject>().ToList();
-        return new JObject
-        {
-            ["Id"] = playlist["Id"], ["Title"] = playlist["Title"], ["PlaylistType"] = playlist["PlaylistType"], ["ItemsCount"] = items.Count.ToString(),
-            ["Posters"] = new JArray(items.Select(i => i["Poster"] ?? i["Logo"]).Where(p => p != null)), ["Items"] = new JArray(items),
-        };
-    }
+        ["Id"] = id, ["Title"] = title, [typeName] = type, ["ItemsCount"] = items.Count.ToString(),
+        ["Posters"] = new JArray(items.Select(i => i["Poster"] ?? i["Logo"]).Where(p => p != null)), ["Items"] = new JArray(items),
+    };
 
     /// <summary>The channel's programme guide for today, each entry with its show time and channel.</summary>
     public IEnumerable<JObject> Guide(JObject channel) => Items("EPG").Where(e => (int?)e["ChannelId"] == (int)channel["Id"]!).Select(e =>
