@@ -57,7 +57,7 @@ try
     Console.WriteLine($"{chosen.Title} stopped at {TimeSpan.FromSeconds(position.CurrentTime)} of {TimeSpan.FromSeconds(position.Duration)} (kept in {database})");
     return 0;
 }
-catch (Exception e) when (e is ApiException or HttpRequestException)
+catch (ApiExceptionBase e)
 {
     var error = new BRIVARIOException(e);
     Console.Error.WriteLine($"{error.ExceptionType}: {error.ExceptionMessage}");

@@ -19,6 +19,13 @@ namespace BRIVARIO.Tests
             return new BRIVARIOException(error);
         }
 
+        static async Task<BRIVARIOException> TransportFailure(HttpRequestException failure)
+        {
+            var server = new RecordingHandler { Failure = failure };
+            var error = await Assert.ThrowsAnyAsync<ApiExceptionBase>(() => server.Client<IAppApi>().GetLatestVersionAsync());
+            return new BRIVARIOException(error);
+        }
+
         [Theory]
         [InlineData(CustomExceptions.OldVersion, ExceptionType.OldVersion)]
         [InlineData(CustomExceptions.LoginFaild, ExceptionType.LoginFaild)]
@@ -59,27 +66,27 @@ namespace BRIVARIO.Tests
         [Theory]
         [InlineData(SocketError.ConnectionRefused)]
         [InlineData(SocketError.NetworkUnreachable)]
-        public void UnreachableNetworkIsNoNetwork(SocketError socketError)
+        public async Task UnreachableNetworkIsNoNetwork(SocketError socketError)
         {
-            var error = new BRIVARIOException(new HttpRequestException("down", new SocketException((int)socketError)));
+            var error = await TransportFailure(new HttpRequestException("down", new SocketException((int)socketError)));
 
             Assert.Equal(ExceptionType.NoNetwork, error.ExceptionType);
             Assert.Equal("Отсутствует подключение сети! Проверьте сетевое подключение", error.ExceptionMessage);
         }
 
         [Fact]
-        public void OtherSocketErrorsKeepTheDefaults()
+        public async Task OtherSocketErrorsKeepTheDefaults()
         {
-            var error = new BRIVARIOException(new HttpRequestException("slow", new SocketException((int)SocketError.TimedOut)));
+            var error = await TransportFailure(new HttpRequestException("slow", new SocketException((int)SocketError.TimedOut)));
 
             Assert.Equal(ExceptionType.Unknown, error.ExceptionType);
             Assert.Null(error.ExceptionMessage);
         }
 
         [Fact]
-        public void TransportErrorWithoutSocketIsNoInternet()
+        public async Task TransportErrorWithoutSocketIsNoInternet()
         {
-            var error = new BRIVARIOException(new HttpRequestException("no route"));
+            var error = await TransportFailure(new HttpRequestException("no route"));
 
             Assert.Equal(ExceptionType.NoInternet, error.ExceptionType);
             Assert.Equal("Отсутствует подключение к интернету! Проверьте подключение к интернету", error.ExceptionMessage);

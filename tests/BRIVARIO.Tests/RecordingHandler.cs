@@ -21,6 +21,8 @@ namespace BRIVARIO.Tests
         public List<HttpRequestMessage> Requests { get; } = new List<HttpRequestMessage>();
         public List<string> Bodies { get; } = new List<string>();
         public HttpStatusCode Status { get; set; } = HttpStatusCode.OK;
+        /// <summary>When set, every request fails with it, as a refused connection does.</summary>
+        public Exception Failure { get; set; }
 
         /// <summary>"METHOD path?query" of every request, in order.</summary>
         public IEnumerable<string> Lines => Requests.Select(r => $"{r.Method} {Uri.UnescapeDataString(r.RequestUri.PathAndQuery)}");
@@ -47,6 +49,8 @@ namespace BRIVARIO.Tests
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
             Requests.Add(request);
+            if (Failure != null)
+                throw Failure;
             Bodies.Add(request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken));
             var json = answers.Count > 0 ? answers.Dequeue() : "{\"Status\":true}";
             return new HttpResponseMessage(Status) { RequestMessage = request, Content = new StringContent(json, Encoding.UTF8, "application/json") };

@@ -84,9 +84,10 @@ namespace BRIVARIO.Abstractions.Common
                     return;
                 }
             }
-            else if (e is HttpRequestException e2)
+            else if ((e is Refit.ApiRequestException ? e.InnerException : e) is HttpRequestException e2)
             {
-                // A socket failure under the HTTP error separates a local network problem from a
+                // Refit hands a transport failure on inside an ApiRequestException. A socket
+                // failure under the HTTP error separates a local network problem from a
                 // general lack of internet.
                 var socketException = e2.InnerException as SocketException;
                 if (socketException != null)
