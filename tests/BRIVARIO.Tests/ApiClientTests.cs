@@ -20,6 +20,19 @@ namespace BRIVARIO.Tests
         static ApiQuery<S, E> Query<S, E>(S search) where S : class, ISearch where E : struct, System.IConvertible =>
             new ApiQuery<S, E> { Search = search };
 
+        [Theory]
+        [InlineData(MovieSort.Name)]
+        [InlineData(SeriesSort.Name)]
+        [InlineData(ChannelSort.Name)]
+        [InlineData(SongSort.Name)]
+        [InlineData(YTVideoSort.Name)]
+        [InlineData(YTChannelSort.Name)]
+        public void SortValuesAreWrittenByName(object sort)
+        {
+            Assert.Equal("\"Name\"", Newtonsoft.Json.JsonConvert.SerializeObject(sort));
+            Assert.Equal("1", System.Text.Json.JsonSerializer.Serialize(sort, sort.GetType()));
+        }
+
         [Fact]
         public async Task SignInSendsTheDeviceHeadersAndAccountCallsTheBearerToken()
         {

@@ -53,6 +53,17 @@ namespace BRIVARIO.Tests
             Assert.True(error.LastAppVersion.Minimum);
         }
 
+        [Theory]
+        [InlineData(HttpStatusCode.NotFound, "")]
+        [InlineData(HttpStatusCode.Unauthorized, "<html>401</html>")]
+        public async Task RefusalWithoutAnEnvelopeIsServerUnavailable(HttpStatusCode status, string body)
+        {
+            var error = await Refusal(status, body);
+
+            Assert.Equal(ExceptionType.Unknown, error.ExceptionType);
+            Assert.Equal("Сервер временно недоступен! Попробуйте повторить попытку", error.ExceptionMessage);
+        }
+
         [Fact]
         public async Task BadGatewayIsNoInternetWithoutReadingTheBody()
         {
@@ -75,12 +86,12 @@ namespace BRIVARIO.Tests
         }
 
         [Fact]
-        public async Task OtherSocketErrorsKeepTheDefaults()
+        public async Task OtherSocketErrorsAreNoInternet()
         {
-            var error = await TransportFailure(new HttpRequestException("slow", new SocketException((int)SocketError.TimedOut)));
+            var error = await TransportFailure(new HttpRequestException("no host", new SocketException((int)SocketError.HostNotFound)));
 
-            Assert.Equal(ExceptionType.Unknown, error.ExceptionType);
-            Assert.Null(error.ExceptionMessage);
+            Assert.Equal(ExceptionType.NoInternet, error.ExceptionType);
+            Assert.Equal("Отсутствует подключение к интернету! Проверьте подключение к интернету", error.ExceptionMessage);
         }
 
         [Fact]

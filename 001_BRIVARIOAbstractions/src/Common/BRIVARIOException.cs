@@ -30,8 +30,16 @@ namespace BRIVARIO.Abstractions.Common
                 }
 
                 // This blocks synchronously on reading the error body and expects the server's
-                // Response envelope with app-version data.
-                var response = ((Refit.ApiException)e).GetContentAsAsync<Response<AppVersionResponseDto>>().GetAwaiter().GetResult();
+                // Response envelope with app-version data. An empty or unreadable body is reported
+                // as the server being temporarily unavailable.
+                Response<AppVersionResponseDto> response = null;
+                try { response = ((Refit.ApiException)e).GetContentAsAsync<Response<AppVersionResponseDto>>().GetAwaiter().GetResult(); } catch (Exception) { }
+                if (response == null)
+                {
+                    ExceptionType = ExceptionType.Unknown;
+                    ExceptionMessage = $"Сервер временно недоступен! Попробуйте повторить попытку";
+                    return;
+                }
                 // The MessageDev code picks the ExceptionType. The server's Message and Data are
                 // passed through unchanged in every branch.
                 if (response.MessageDev == CustomExceptions.OldVersion)
@@ -99,9 +107,11 @@ namespace BRIVARIO.Abstractions.Common
                             ExceptionType = ExceptionType.NoNetwork;
                             ExceptionMessage = $"Отсутствует подключение сети! Проверьте сетевое подключение";
                             break;
-                        // Any other socket error leaves ExceptionType and ExceptionMessage at
-                        // their default values.
+                        // Any other socket error, such as a host not found or a time-out, is a
+                        // general lack of internet.
                         default:
+                            ExceptionType = ExceptionType.NoInternet;
+                            ExceptionMessage = $"Отсутствует подключение к интернету! Проверьте подключение к интернету";
                             break;
                     }
                     return;

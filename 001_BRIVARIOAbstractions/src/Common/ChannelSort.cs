@@ -5,7 +5,7 @@ using System;
 namespace BRIVARIO.Abstractions.Common
 {
     // Specifies the source data column which will be used to sort the results.
-    [System.Text.Json.Serialization.JsonConverter(typeof(StringEnumConverter))]
+    [JsonConverter(typeof(StringEnumConverter))]
     public enum ChannelSort
     {
         Id = 0,

@@ -20,7 +20,7 @@ Canceled = 5,
 UnDeleted = 6
 }
 
-[System.Text.Json.Serialization.JsonConverter(typeof(StringEnumConverter))]
+[JsonConverter(typeof(StringEnumConverter))]
 public enum YTChannelSort
 {
 Id,
@@ -34,7 +34,7 @@ Rating,
 Popularity 
 }
 
-[System.Text.Json.Serialization.JsonConverter(typeof(StringEnumConverter))]
+[JsonConverter(typeof(StringEnumConverter))]
 public enum YTVideoSort
 {
 Id,
