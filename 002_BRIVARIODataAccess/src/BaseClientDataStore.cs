@@ -29,16 +29,18 @@ namespace BRIVARIO.DataAccess
         /// <summary>
         /// Replaces any stored position for the same movie: the old row is removed before the new
         /// one is added, and both changes commit in one SaveChangesAsync, so the table keeps at
-        /// most one row per MovieId.
+        /// most one row per MovieId. The stored instance itself, read back or saved before, is
+        /// updated in place.
         /// </summary>
         public async Task SaveMoviePostionAsync(MoviePosition moviePosition)
         {
             // SingleOrDefault throws if more than one row matches, so a duplicate MovieId already
             // in the table makes saving fail rather than pick one.
             var movie = mDbContext.MoviePositions.SingleOrDefault(r => r.MovieId == moviePosition.MovieId);
-            if(movie != null)
+            if(movie != null && movie != moviePosition)
                 mDbContext.MoviePositions.Remove(movie);
-            mDbContext.MoviePositions.Add(moviePosition);
+            if(movie != moviePosition)
+                mDbContext.MoviePositions.Add(moviePosition);
            
             await mDbContext.SaveChangesAsync();
         }
@@ -62,9 +64,10 @@ namespace BRIVARIO.DataAccess
         public async Task SaveSeriesPostionAsync(SeriesPosition moviePosition)
         {
             var movie = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == moviePosition.EpisodeId);
-            if (movie != null)
+            if (movie != null && movie != moviePosition)
                 mDbContext.SeriesPositions.Remove(movie);
-            mDbContext.SeriesPositions.Add(moviePosition);
+            if (movie != moviePosition)
+                mDbContext.SeriesPositions.Add(moviePosition);
 
             await mDbContext.SaveChangesAsync();
         }

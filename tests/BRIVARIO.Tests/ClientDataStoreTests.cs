@@ -63,6 +63,22 @@ namespace BRIVARIO.Tests
         }
 
         [Fact]
+        public async Task SavingTheStoredPositionAgainUpdatesIt()
+        {
+            await store.SaveMoviePostionAsync(new MoviePosition { MovieId = 7, CurrentTime = 10 });
+            var film = store.GetMoviePostionAsyncById(7);
+            film.CurrentTime = 50;
+            await store.SaveMoviePostionAsync(film);
+            var episode = new SeriesPosition { SeriesId = 1, EpisodeId = 11, CurrentTime = 3 };
+            await store.SaveSeriesPostionAsync(episode);
+            episode.CurrentTime = 8;
+            await store.SaveSeriesPostionAsync(episode);
+
+            Assert.Equal(50, (await context.MoviePositions.AsNoTracking().SingleAsync()).CurrentTime);
+            Assert.Equal(8, (await context.SeriesPositions.AsNoTracking().SingleAsync()).CurrentTime);
+        }
+
+        [Fact]
         public async Task UnknownIdsGiveNothingAndRemovingThemIsNoError()
         {
             Assert.Null(store.GetMoviePostionAsyncById(404));
