@@ -17,11 +17,11 @@ namespace BRIVARIO.Abstractions.Common
         public BRIVARIOException(Exception e)
         {
 
-            if(e is Refit.ApiException)
+            if(e is Refit.ApiException apiException)
             {
                 // This is checked before reading the body, so a bad-gateway reply is never parsed
                 // as a Response.
-                if(((Refit.ApiException)e).StatusCode == HttpStatusCode.BadGateway)
+                if(apiException.StatusCode == HttpStatusCode.BadGateway)
                 {
                     ExceptionType = ExceptionType.NoInternet;
                     ExceptionMessage = $"Сервер временно недоступен! Попробуйте повторить попытку";
@@ -33,7 +33,7 @@ namespace BRIVARIO.Abstractions.Common
                 // Response envelope with app-version data. An empty or unreadable body is reported
                 // as the server being temporarily unavailable.
                 Response<AppVersionResponseDto> response = null;
-                try { response = ((Refit.ApiException)e).GetContentAsAsync<Response<AppVersionResponseDto>>().GetAwaiter().GetResult(); } catch (Exception) { }
+                try { response = apiException.GetContentAsAsync<Response<AppVersionResponseDto>>().GetAwaiter().GetResult(); } catch (Exception) { }
                 if (response == null)
                 {
                     ExceptionType = ExceptionType.Unknown;
@@ -92,12 +92,12 @@ namespace BRIVARIO.Abstractions.Common
                     return;
                 }
             }
-            else if ((e is Refit.ApiRequestException ? e.InnerException : e) is HttpRequestException e2)
+            else if ((e is Refit.ApiRequestException ? e.InnerException : e) is HttpRequestException httpException)
             {
                 // Refit hands a transport failure on inside an ApiRequestException. A socket
                 // failure under the HTTP error separates a local network problem from a
                 // general lack of internet.
-                var socketException = e2.InnerException as SocketException;
+                var socketException = httpException.InnerException as SocketException;
                 if (socketException != null)
                 { 
                     switch (socketException.SocketErrorCode)
