@@ -30,11 +30,9 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
         {
             get
             {
-                DateTime now = DateTime.Now;
                 if (ShowTime.HasValue)
                 {
-                    TimeSpan timeSpan = now - ShowTime.Value;
-                    return timeSpan.TotalMinutes;
+                    return (DateTime.Now - ShowTime.Value).TotalMinutes;
                 }
                 else
                     return 0;
@@ -71,7 +69,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
             {
                 if (!string.IsNullOrEmpty(StartTime))
                 {
-                    return Convert.ToDouble(Duration) - RemainingTime >= 0 && RemainingTime > 0 ? true : false;
+                    return Convert.ToDouble(Duration) - RemainingTime >= 0 && RemainingTime > 0;
                 }
                 else
                     return false;

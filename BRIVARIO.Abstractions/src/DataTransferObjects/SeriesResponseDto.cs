@@ -37,7 +37,7 @@ namespace BRIVARIO.Abstractions.DataTransferObjects
         /// Genres is computed on each read as category titles joined by commas with no spaces, e.g.
         /// "Drama,Comedy". A null Categories yields an empty string instead of throwing.
         /// </summary>
-        public string Genres => Categories != null ? string.Join(',', Categories?.Select(x => x.TitleEn)) : "";
+        public string Genres => Categories != null ? string.Join(',', Categories.Select(x => x.TitleEn)) : "";
         public double IMDBScore { get; set; }
 
         public SeriesResponseDto()
