@@ -20,11 +20,11 @@ namespace BRIVARIO.Abstractions.Helpers
         /// </summary>
         public static void SetPropertyValue<T>(this Expression<Func<T>> lamba, T value)
         {
-            var memberX = (lamba.Body as MemberExpression);
-            var property = (memberX.Member as System.Reflection.PropertyInfo);
+            var memberExpression = lamba.Body as MemberExpression;
+            var property = memberExpression.Member as System.Reflection.PropertyInfo;
             // Compiles and runs the owner expression with no parameters to get the object that
             // holds the property.
-            var instance = System.Linq.Expressions.Expression.Lambda(memberX.Expression, Array.Empty<System.Linq.Expressions.ParameterExpression>()).Compile().DynamicInvoke(Array.Empty<object>());
+            var instance = Expression.Lambda(memberExpression.Expression).Compile().DynamicInvoke();
 
             property.SetValue(instance, value);
         }
