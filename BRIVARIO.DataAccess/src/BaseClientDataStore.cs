@@ -61,13 +61,13 @@ namespace BRIVARIO.DataAccess
         /// Same replace rule as movies, keyed on EpisodeId, not SeriesId; positions for other
         /// episodes of the series stay.
         /// </summary>
-        public async Task SaveSeriesPostionAsync(SeriesPosition moviePosition)
+        public async Task SaveSeriesPostionAsync(SeriesPosition seriesPosition)
         {
-            var movie = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == moviePosition.EpisodeId);
-            if (movie != null && movie != moviePosition)
-                mDbContext.SeriesPositions.Remove(movie);
-            if (movie != moviePosition)
-                mDbContext.SeriesPositions.Add(moviePosition);
+            var episode = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == seriesPosition.EpisodeId);
+            if (episode != null && episode != seriesPosition)
+                mDbContext.SeriesPositions.Remove(episode);
+            if (episode != seriesPosition)
+                mDbContext.SeriesPositions.Add(seriesPosition);
 
             await mDbContext.SaveChangesAsync();
         }
@@ -87,9 +87,9 @@ namespace BRIVARIO.DataAccess
         public async Task RemoveEpisodesSeriesAsync(int Id)
         {
             // A missing episode is not an error; SaveChangesAsync then commits nothing.
-            var movie = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == Id);
-            if (movie != null)
-                mDbContext.SeriesPositions.Remove(movie);
+            var episode = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == Id);
+            if (episode != null)
+                mDbContext.SeriesPositions.Remove(episode);
 
             await mDbContext.SaveChangesAsync();
         }

@@ -17,7 +17,7 @@ namespace BRIVARIO.DataAccess
         /// </summary>
         MoviePosition GetMoviePostionAsyncById(int Id);
         SeriesPosition GetSeriesPostionAsyncById(int Id);
-        Task SaveSeriesPostionAsync(SeriesPosition movie);
+        Task SaveSeriesPostionAsync(SeriesPosition seriesPosition);
 
         Task<List<SeriesPosition>> GetEpisodesSeriesAsync(int Id);
         Task RemoveEpisodesSeriesAsync(int Id);
