@@ -37,10 +37,12 @@ namespace BRIVARIO.DataAccess
             // SingleOrDefault throws if more than one row matches, so a duplicate MovieId already
             // in the table makes saving fail rather than pick one.
             var movie = mDbContext.MoviePositions.SingleOrDefault(r => r.MovieId == moviePosition.MovieId);
-            if(movie != null && movie != moviePosition)
-                mDbContext.MoviePositions.Remove(movie);
             if(movie != moviePosition)
+            {
+                if(movie != null)
+                    mDbContext.MoviePositions.Remove(movie);
                 mDbContext.MoviePositions.Add(moviePosition);
+            }
            
             await mDbContext.SaveChangesAsync();
         }
@@ -64,10 +66,12 @@ namespace BRIVARIO.DataAccess
         public async Task SaveSeriesPostionAsync(SeriesPosition seriesPosition)
         {
             var episode = mDbContext.SeriesPositions.SingleOrDefault(r => r.EpisodeId == seriesPosition.EpisodeId);
-            if (episode != null && episode != seriesPosition)
-                mDbContext.SeriesPositions.Remove(episode);
             if (episode != seriesPosition)
+            {
+                if (episode != null)
+                    mDbContext.SeriesPositions.Remove(episode);
                 mDbContext.SeriesPositions.Add(seriesPosition);
+            }
 
             await mDbContext.SaveChangesAsync();
         }
