@@ -23,9 +23,7 @@ var settings = new RefitSettings(new NewtonsoftJsonContentSerializer())
 var apis = new IPTVApis
 {
     InternalAuthApi = RestService.For<IAuthApi>(ApiConstants.ApiInternalUrl, settings),
-    ExternalAuthApi = RestService.For<IAuthApi>(ApiConstants.ApiExternalUrl, settings),
     InternalMovieApi = RestService.For<IMovieApi>(ApiConstants.ApiInternalUrl, settings),
-    ExternalMovieApi = RestService.For<IMovieApi>(ApiConstants.ApiExternalUrl, settings),
 };
 
 try
